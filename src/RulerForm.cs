@@ -18,11 +18,32 @@ namespace SaaS.OfficialWebSite.Ruler
             TopMost = true;
             BackColor = Color.LightYellow;
             DoubleBuffered = true;
-            ClientSize = new Size(Settings.LengthPixels, RulerHeight);
-            Text = "尺子 (" + RulerUnitConverter.GetShortName(Settings.Unit) + ")";
+            ContextMenuStrip = new ContextMenuStrip();
+            ContextMenuStrip.Items.Add("设置...", null, (sender, e) => ShowSettings());
+            Settings.Changed += OnSettingsChanged;
+            OnSettingsChanged(Settings, new RulerSettingsChangedEventArgs(true));
         }
 
         public RulerSettings Settings { get; private set; }
+
+        private void ShowSettings()
+        {
+            using (var dialog = new RulerSettingsForm(Settings))
+            {
+                dialog.ShowDialog(this);
+            }
+        }
+
+        private void OnSettingsChanged(object sender, RulerSettingsChangedEventArgs e)
+        {
+            if (e.LengthChanged)
+            {
+                ClientSize = new Size(Settings.LengthPixels, RulerHeight);
+            }
+
+            Text = "尺子 (" + RulerUnitConverter.GetShortName(Settings.Unit) + ")";
+            Invalidate();
+        }
 
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -32,6 +53,7 @@ namespace SaaS.OfficialWebSite.Ruler
             long midEvery = (long)Math.Round(RulerUnitConverter.GetMidStepInUnit(unit) / minor);
             long majorEvery = (long)Math.Round(RulerUnitConverter.GetMajorStepInUnit(unit) / minor);
             int width = ClientSize.Width;
+            float labelEnd = -1;
             for (long i = 0; ; i++)
             {
                 double value = i * minor;
@@ -46,9 +68,15 @@ namespace SaaS.OfficialWebSite.Ruler
                 e.Graphics.DrawLine(Pens.Black, x, 0, x, tick);
                 if (tick == 20)
                 {
+                    // 放不下的标签跳过，不与前一个重叠。
                     string label = RulerUnitConverter.FormatUnitValue(value, unit);
                     float labelWidth = e.Graphics.MeasureString(label, Font).Width;
-                    e.Graphics.DrawString(label, Font, Brushes.Black, Math.Max(0, Math.Min(x - labelWidth / 2, width - labelWidth)), 22);
+                    float left = Math.Max(0, Math.Min(x - labelWidth / 2, width - labelWidth));
+                    if (left > labelEnd)
+                    {
+                        e.Graphics.DrawString(label, Font, Brushes.Black, left, 22);
+                        labelEnd = left + labelWidth;
+                    }
                 }
             }
         }
