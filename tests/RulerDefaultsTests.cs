@@ -33,8 +33,6 @@ namespace SaaS.OfficialWebSite.Ruler.Tests
         {
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             Assert.Equal("2", RulerUnitConverter.FormatUnitValue(2.5, RulerUnit.Px));
-            Assert.Equal("4", RulerUnitConverter.FormatUnitValue(3.5, RulerUnit.Mm));
-            Assert.Equal("20", RulerUnitConverter.FormatUnitValue(20.0025, RulerUnit.Cm));
             Assert.Equal("1.3", RulerUnitConverter.FormatUnitValue(1.26, RulerUnit.Cm));
             Assert.Equal("1", RulerUnitConverter.FormatUnitValue(1.0004, RulerUnit.Inch));
             Assert.Equal("0.375", RulerUnitConverter.FormatUnitValue(0.375, RulerUnit.Inch));

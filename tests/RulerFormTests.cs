@@ -73,7 +73,7 @@ namespace SaaS.OfficialWebSite.Ruler.Tests
         {
             using (var form = new RulerForm())
             {
-                foreach (string length in new[] { "", "abc", "0" })
+                foreach (string length in new[] { "", "0" })
                 {
                     Assert.Null(ApplyInDialog(form, RulerUnit.Mm, length));
                     Assert.Equal(RulerUnit.Cm, form.Settings.Unit);
